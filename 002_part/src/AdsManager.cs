@@ -47,7 +47,7 @@ public class AdsManager : MonoBehaviour
 
     public static bool IsRewardReady()
     {
-        return MyAdsManager.Instance.IsAdsAvailable(eMyAdsTypes.InsentiveVideo, "RESERVED");
+        return MyAdsManager.Instance.IsAdsAvailable(eMyAdsTypes.VIDEO, "RESERVED");
     }
 
     public static void ShowRewardAd(Action<AdsResult> c)
@@ -55,12 +55,12 @@ public class AdsManager : MonoBehaviour
         // Only one callback is held; a second call before a result replaces the first.
         callback = c;
         MyAdsManager.Instance.SetCallback(OnAdsResult);
-        MyAdsManager.Instance.ShowAds(eMyAdsTypes.InsentiveVideo, "video_reward");
+        MyAdsManager.Instance.ShowAds(eMyAdsTypes.VIDEO, "video_reward");
     }
 
     public static void OnAdsResult(eMyAdsTypes adsType, bool ret)
     {
-        if (adsType == eMyAdsTypes.InsentiveVideo && callback != null)
+        if (adsType == eMyAdsTypes.VIDEO && callback != null)
         {
             callback(ret ? AdsResult.Success : AdsResult.Skip);
             // Cleared after one use so a later result for the same ad type is not delivered twice.
