@@ -50,6 +50,7 @@ public class AdsManagerTests
     {
         // 480 dpi is 3 px per dp: 1920 px is 640 dp, the 50 dp band, 50 * 3 / 2 canvas units.
         AdsManager ads = Scene(1080, 1920, 480, 2, true);
+        Assert.Same(ads, AdsManager.CurrentInstance);
         AssertSizes(ads, 75);
         Assert.True(Offline(ads).PortraitBanner.activeSelf);
         Assert.False(Offline(ads).LandscapeBanner.activeSelf);

@@ -95,6 +95,8 @@ public class AdsManager : MonoBehaviour
 
     void Awake()
     {
+        CurrentInstance = this;
+
         // Screen.dpi is 0 when the device does not report it; dpxRatio then stays 1 and heights
         // are treated as already in dp. 160 dpi is the baseline, so a 320 dpi screen gives a ratio
         // of 2.
