@@ -12,32 +12,16 @@ if (args.Length != 4)
     Console.WriteLine("usage: dotnet run --project example -- WIDTH HEIGHT DPI SCALE");
     return 1;
 }
-Screen.width = int.Parse(args[0]);
-Screen.height = int.Parse(args[1]);
-Screen.dpi = float.Parse(args[2]);
-new GameObject("Canvas").AddComponent<Canvas>().scaleFactor = float.Parse(args[3]);
-
-RectTransform mainPanel = new GameObject("MainPanel").AddComponent<RectTransform>();
-RectTransform bannerPanel = new GameObject("BannerPanel").AddComponent<RectTransform>();
-OfflineAdsBanner offline = new GameObject("OfflineAdsBanner").AddComponent<OfflineAdsBanner>();
-offline.PortraitBanner = new GameObject("PortraitBanner");
-offline.LandscapeBanner = new GameObject("LandscapeBanner");
-offline.transform.SetParent(bannerPanel);
-
-// The scene sets the AdsManager's fields before its Awake runs.
-GameObject holder = new GameObject("AdsManager");
-holder.SetActive(false);
-AdsManager ads = holder.AddComponent<AdsManager>();
-ads.MainPanel = mainPanel;
-ads.BannerPanel = bannerPanel;
-ads.ActiveOnAwake = true;
-holder.SetActive(true);
+AdsManager ads = Scene.Build(int.Parse(args[0]), int.Parse(args[1]), float.Parse(args[2]), float.Parse(args[3]), true);
+RectTransform mainPanel = ads.MainPanel;
+RectTransform bannerPanel = ads.BannerPanel;
+OfflineAdsBanner offline = bannerPanel.GetComponentInChildren<OfflineAdsBanner>();
 
 string line;
 while ((line = Console.ReadLine()) != null)
 {
     string[] words = line.Split(' ');
-    int a = 0, b = 0;
+    int a, b;
     switch (words[0])
     {
         case "screen" when words.Length == 3 && int.TryParse(words[1], out a) && int.TryParse(words[2], out b):
@@ -45,7 +29,7 @@ while ((line = Console.ReadLine()) != null)
             Screen.height = b;
             break;
         case "tick":
-            holder.SendMessage("FixedUpdate");
+            ads.gameObject.SendMessage("FixedUpdate");
             break;
         case "banner" when words.Length == 2 && (words[1] == "on" || words[1] == "off"):
             AdsManager.CurrentInstance.ToggleBanner(words[1] == "on");

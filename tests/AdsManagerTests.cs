@@ -8,32 +8,6 @@ using Xunit;
 
 public class AdsManagerTests
 {
-    /// <summary>
-    /// The game's scene on a width×height screen: the Canvas, the two panels, the offline banner
-    /// under BannerPanel, and the AdsManager, whose Awake runs once its fields are set.
-    /// </summary>
-    static AdsManager Scene(int width, int height, float dpi, float scale, bool activeOnAwake)
-    {
-        Screen.width = width;
-        Screen.height = height;
-        Screen.dpi = dpi;
-        new GameObject("Canvas").AddComponent<Canvas>().scaleFactor = scale;
-        RectTransform bannerPanel = new GameObject("BannerPanel").AddComponent<RectTransform>();
-        OfflineAdsBanner offline = new GameObject("OfflineAdsBanner").AddComponent<OfflineAdsBanner>();
-        offline.PortraitBanner = new GameObject("Portrait");
-        offline.LandscapeBanner = new GameObject("Landscape");
-        offline.transform.SetParent(bannerPanel);
-
-        GameObject holder = new GameObject("AdsManager");
-        holder.SetActive(false);
-        AdsManager ads = holder.AddComponent<AdsManager>();
-        ads.MainPanel = new GameObject("MainPanel").AddComponent<RectTransform>();
-        ads.BannerPanel = bannerPanel;
-        ads.ActiveOnAwake = activeOnAwake;
-        holder.SetActive(true);
-        return ads;
-    }
-
     static OfflineAdsBanner Offline(AdsManager ads)
     {
         return ads.BannerPanel.GetComponentInChildren<OfflineAdsBanner>();
@@ -49,19 +23,19 @@ public class AdsManagerTests
     public void AwakeShowsTheBannerOnlyWhenActiveOnAwake()
     {
         // 480 dpi is 3 px per dp: 1920 px is 640 dp, the 50 dp band, 50 * 3 / 2 canvas units.
-        AdsManager ads = Scene(1080, 1920, 480, 2, true);
+        AdsManager ads = Scene.Build(1080, 1920, 480, 2, true);
         Assert.Same(ads, AdsManager.CurrentInstance);
         AssertSizes(ads, 75);
         Assert.True(Offline(ads).PortraitBanner.activeSelf);
         Assert.False(Offline(ads).LandscapeBanner.activeSelf);
 
-        AssertSizes(Scene(1080, 1920, 480, 2, false), 0);
+        AssertSizes(Scene.Build(1080, 1920, 480, 2, false), 0);
     }
 
     [Fact]
     public void ToggleBannerStaysOffWhileAdsAreDisabled()
     {
-        AdsManager ads = Scene(1080, 1920, 480, 2, true);
+        AdsManager ads = Scene.Build(1080, 1920, 480, 2, true);
         ads.ToggleBanner(false);
         AssertSizes(ads, 0);
 
@@ -85,13 +59,13 @@ public class AdsManagerTests
     public void BannerHeightFollowsTheScreenHeightInDp(int height, float banner)
     {
         // A device that reports no dpi counts pixels as dp; a Canvas scale of 1 keeps dp as units.
-        AssertSizes(Scene(height / 2, height, 0, 1, true), banner);
+        AssertSizes(Scene.Build(height / 2, height, 0, 1, true), banner);
     }
 
     [Fact]
     public void FixedUpdateTurnsTheBannerWithTheScreenWhileItIsOn()
     {
-        AdsManager ads = Scene(1080, 1920, 480, 2, true);
+        AdsManager ads = Scene.Build(1080, 1920, 480, 2, true);
         Screen.width = 1920;
         Screen.height = 1080;
         ads.gameObject.SendMessage("FixedUpdate");
