@@ -62,9 +62,11 @@ public class AdsManager : MonoBehaviour
     {
         if (adsType == eMyAdsTypes.VIDEO && callback != null)
         {
-            callback(ret ? AdsResult.Success : AdsResult.Skip);
-            // Cleared after one use so a later result for the same ad type is not delivered twice.
+            // Cleared before use so a later result for the same ad type is not delivered twice,
+            // and a callback that shows the next ad keeps that ad's callback.
+            var c = callback;
             callback = null;
+            c(ret ? AdsResult.Success : AdsResult.Skip);
         }
     }
 

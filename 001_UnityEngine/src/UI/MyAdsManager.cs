@@ -348,7 +348,7 @@ namespace UnityEngine.UI
             cnMap.Add("TAXI", "出租车");
             cnMap.Add("TAXI CAR", "出租车");
             cnMap.Add("ROOFAWAY", "屋顶");
-            cnMap.Add("ROOF AWAY...", "");
+            cnMap.Add("ROOF AWAY...", "掀掉屋顶...");
             cnMap.Add("DZHEEP", "德泽普");
             cnMap.Add("JEEP WON'T TURN OVER", "吉普不会翻车的");
             cnMap.Add("MUSCLE CAR", "肌肉车");
